@@ -13,7 +13,7 @@ while ((line = Console.ReadLine()) != null)
 static void Show()
 {
     Console.WriteLine("scene: " + Application.loadedLevelName);
-    Console.WriteLine("objects: " + string.Join(", ", Host.Objects.Where(o => o.activeSelf).Select(o => o.name)));
+    Console.WriteLine("objects: " + string.Join(", ", Scenes.Active()));
     Console.WriteLine("labels: " + string.Join(" | ", Host.Labels.Select(text => text.Replace("\n", " "))));
     Console.WriteLine("prefs: " + string.Join(", ", Host.Prefs.Select(pref => pref.Key + "=" + pref.Value)));
 }

@@ -53,6 +53,9 @@ public static class Scenes
                 field.SetValue(component, new AudioClip { name = field.Name == "backGround_Music" ? "music" : "button" });
     }
 
+    // The names of the loaded objects that are switched on.
+    public static string[] Active() => Host.Objects.Where(o => o.activeSelf).Select(o => o.name).ToArray();
+
     // One line of input: "click X Y", "wait N" or "send METHOD N". False when it cannot be read.
     public static bool Command(string line)
     {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -47,5 +46,5 @@ public abstract class Game
 
     protected static int Pref(string key) => PlayerPrefs.GetInt(key);
 
-    protected static string[] Active => Host.Objects.Where(o => o.activeSelf).Select(o => o.name).ToArray();
+    protected static string[] Active => Scenes.Active();
 }
