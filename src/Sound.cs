@@ -50,7 +50,8 @@ public class Sound : MonoBehaviour
 			
         if (PlayerPrefs.GetInt("Music") == 0) 
         {
-            backGround = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+            if (backGround == null)
+                backGround = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
             backGround.loop = true;
             backGround.clip = backGround_Music;
             backGround.volume = 1;
