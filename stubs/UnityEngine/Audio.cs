@@ -14,18 +14,18 @@ namespace UnityEngine
 
         public float volume { get; set; } = 1;
 
-        public bool isPlaying { get; private set; }
+        bool playing;
 
         public void Play()
         {
-            isPlaying = true;
+            playing = true;
             Host.Print("sound: play " + Name(clip) + (loop ? " (loop)" : ""));
         }
 
         public void Stop()
         {
-            if (!isPlaying) return;
-            isPlaying = false;
+            if (!playing) return;
+            playing = false;
             Host.Print("sound: stop " + Name(clip));
         }
 
