@@ -123,11 +123,6 @@ public class Main_Menu : MonoBehaviour
         }
     }
 
-    void Main()
-    {
-	
-    }
-
     public virtual void ButtonsAnimation()
     {
         if (playAnim < 200)

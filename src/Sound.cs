@@ -97,9 +97,4 @@ public class Sound : MonoBehaviour
 		if (PlayerPrefs.GetInt("FX") == 0)
 			button.Play();
 	}
-
-    void Main()
-    {
-
-    }
 }
